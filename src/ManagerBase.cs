@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ManagerBase : MonoBehaviour {
+
+    protected static soundManager soundManager;
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class soundManager : ManagerBase {
+
+    public AudioSource shatterSound;
+
+    void Awake()
+    {
+        soundManager = this;
+    }
+
+    public void playShatterSound()
+    {
+        shatterSound.Play();
+    }
+}
